@@ -7,7 +7,7 @@ namespace SigmaTicker
          internal static class ApplicationConfiguration
     {
         /// <summary>
-        /// Initializes visual styles and high-DPI support.
+        /// Initializes visual styles and text rendering.
         /// </summary>
         public static void Initialize()
         {
@@ -16,9 +16,6 @@ namespace SigmaTicker
 
             // Ensures text rendering remains compatible
             Application.SetCompatibleTextRenderingDefault(false);
-
-            // Enables high DPI scaling
-            Application.SetHighDpiMode(HighDpiMode.SystemAware);
         }
     }
 }

@@ -834,7 +834,8 @@ namespace SigmaTicker
                     break;
             }
             int frameNo = 1;
-            string projectPath = "C:\\Temp";
+            string projectPath =
+                System.IO.Path.Combine(System.IO.Path.GetTempPath(), "SigmaTicker");
 
             using (Font measureFont =
             new Font(
@@ -946,18 +947,18 @@ namespace SigmaTicker
             process.StartInfo.FileName =
                 GetFFmpegPath();
 
-            // ArgumentList passes each item as a separate argument, so an output path with spaces
-            // needs no manual quoting. -y overwrites without asking, because the save dialog has
+            // Each item is quoted as a separate argument, so an output path with spaces stays
+            // whole. -y overwrites without asking, because the save dialog has
             // already confirmed the overwrite. yuv420p keeps the H.264 output playable in common
             // players. The 30 fps here is what makes 150 static frames last 5 seconds.
             foreach (string argument in new[]
             {
-                "-y", "-framerate", "30", "-i", "C:\\Temp\\Frame%04d.png",
+                "-y", "-framerate", "30", "-i", System.IO.Path.Combine(projectPath, "Frame%04d.png"),
                 "-c:v", "libx264", "-pix_fmt", "yuv420p",
                 outputPath
             })
             {
-                process.StartInfo.ArgumentList.Add(argument);
+                process.StartInfo.Arguments += " \"" + argument + "\"";
             }
 
             process.StartInfo.UseShellExecute = false;
