@@ -423,6 +423,7 @@ namespace SigmaTicker
             cmbTickerType.Name = "cmbTickerType";
             cmbTickerType.Size = new Size(151, 28);
             cmbTickerType.TabIndex = 18;
+            cmbTickerType.SelectedIndexChanged += cmbTickerType_SelectedIndexChanged;
             // 
             // cmbAnimation
             // 
@@ -517,6 +518,7 @@ namespace SigmaTicker
             mnuFileNew.ShortcutKeys = Keys.Control | Keys.N;
             mnuFileNew.Size = new Size(231, 26);
             mnuFileNew.Text = "New Project";
+            mnuFileNew.Click += mnuFileNew_Click;
             // 
             // mnuFileOpen
             // 
@@ -544,6 +546,7 @@ namespace SigmaTicker
             mnuFileSaveAs.Name = "mnuFileSaveAs";
             mnuFileSaveAs.Size = new Size(231, 26);
             mnuFileSaveAs.Text = "Save Project As...";
+            mnuFileSaveAs.Click += mnuFileSaveAs_Click;
             // 
             // toolStripMenuItem2
             // 

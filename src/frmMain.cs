@@ -136,6 +136,8 @@ namespace SigmaTicker
             IsLoadingProject = true;
 
             txtDisclaimer.Text = project.DisclaimerText;
+            // The ticker type goes first: its presets must not override the saved values below.
+            cmbTickerType.Text = project.TickerType;
             nudSpeed.Value = project.ScrollSpeed;
             nudFontSize.Value = project.FontSize;
 
@@ -144,7 +146,6 @@ namespace SigmaTicker
 
             cmbAnimation.Text = project.AnimationType;
             cmbDirection.Text = project.ScrollDirection;
-            cmbTickerType.Text = project.TickerType;
 
             UpdateSettings();
 
@@ -227,10 +228,7 @@ namespace SigmaTicker
 
             if (dlg.ShowDialog() == DialogResult.OK)
             {
-                string json =
-                    GetProjectJson();
-
-                System.IO.File.WriteAllText(dlg.FileName, json);
+                SaveProject(dlg.FileName);
 
                 MessageBox.Show("Project saved successfully.",
                     APP_NAME,
@@ -249,6 +247,8 @@ namespace SigmaTicker
             if (!ConfirmSaveIfNeeded())
                 return;
 
+            // Already asked: the FormClosing that Application.Exit raises passes through SafeExit.
+            IsClosingApplication = true;
             Application.Exit();
         }
         /// <summary>
@@ -997,6 +997,28 @@ namespace SigmaTicker
             SaveProjectAs();
         }
 
+        private void mnuFileSaveAs_Click(object sender, EventArgs e)
+        {
+            SaveProjectAs();
+        }
+
+        private void mnuFileNew_Click(object sender, EventArgs e)
+        {
+            if (!ConfirmSaveIfNeeded())
+                return;
+
+            txtDisclaimer.Text = "";
+            cmbTextColor.SelectedIndex = 0;
+            cmbBackgroundColor.SelectedIndex = 0;
+            cmbDirection.SelectedIndex = 0;
+            cmbTickerType.SelectedIndex = 0;
+            cmbAnimation.SelectedIndex = 0;
+
+            currentProjectFile = "";
+            IsProjectModified = false;
+            Text = APP_NAME;
+        }
+
         private void mnuFileSave_Click(object sender, EventArgs e)
         {
             UpdateSettings();
@@ -1322,8 +1344,10 @@ namespace SigmaTicker
             object sender,
             EventArgs e)
         {
+            SettingsManager.Save(new ApplicationSettings());
+
             MessageBox.Show(
-                "Reset Application Settings will be implemented after the Settings Manager is completed.",
+                "Application settings have been reset to their defaults.",
                 APP_NAME,
                 MessageBoxButtons.OK,
                 MessageBoxIcon.Information);
