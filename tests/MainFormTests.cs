@@ -184,7 +184,7 @@ namespace SigmaTicker.Tests
             using (var main = new frmMain())
             {
                 Text(main).Text = "Every control";
-                Combo(main, "cmbTickerType").Text = "Headlines";
+                Combo(main, "cmbTickerType").Text = "Flash News";
                 Combo(main, "cmbAnimation").Text = "Static";
                 Combo(main, "cmbDirection").Text = "Left to Right";
                 Combo(main, "cmbTextColor").Text = "Green";
@@ -198,6 +198,7 @@ namespace SigmaTicker.Tests
             Answering(() => Click(opened, "mnuFileOpen"), fileName: file);
 
             Assert.Equal("Every control", Text(opened).Text);
+            Assert.Equal("Flash News", Combo(opened, "cmbTickerType").Text);
             Assert.Equal("Static", Combo(opened, "cmbAnimation").Text);
             Assert.Equal("Left to Right", Combo(opened, "cmbDirection").Text);
             Assert.Equal("Green", Combo(opened, "cmbTextColor").Text);
