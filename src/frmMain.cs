@@ -886,9 +886,10 @@ namespace SigmaTicker
             }
 
             int maxFrames;
-            if (cmbAnimation.Text == "Static")
+            if (cmbAnimation.Text != "Scroll")
             {
-                // 150 frames = 5 seconds at 30 FPS
+                // 150 frames = 5 seconds at 30 FPS. Only Scroll moves the text, so every other
+                // animation is rendered like Static.
                 maxFrames = 150;
             }
             else
@@ -898,7 +899,7 @@ namespace SigmaTicker
             // A scroll render stops once the text has fully passed. Right to left stops when x
             // reaches -(text width + 20), and left to right stops when x reaches 1940. Example: a
             // 1000 px text moving right to left at speed 4 travels from 1940 to -1020, which is
-            // 2960 px, giving 740 frames or about 24.7 s at 30 fps. Static renders end at
+            // 2960 px, giving 740 frames or about 24.7 s at 30 fps. All other renders end at
             // maxFrames.
             while (
             frameNo <= maxFrames &&
@@ -942,7 +943,7 @@ namespace SigmaTicker
                 frameNo++;
             }
 
-            var process = new Process();
+            using var process = new Process();
 
             process.StartInfo.FileName =
                 GetFFmpegPath();
@@ -967,14 +968,41 @@ namespace SigmaTicker
 
             process.StartInfo.RedirectStandardError = false;
 
-            process.Start();
+            // A missing encoder or a non-zero exit code is reported as a failure.
+            bool encoded;
 
-            process.WaitForExit();
+            try
+            {
+                process.Start();
+
+                process.WaitForExit();
+
+                encoded = process.ExitCode == 0;
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                encoded = false;
+            }
 
             btnRenderVideo.Enabled = true;
             btnPreview.Enabled = true;
 
             this.Cursor = Cursors.Default;
+
+            if (!encoded)
+            {
+                lblStatus.Text = "Status : Failed";
+
+                lblStatus.ForeColor =
+                    Color.Red;
+
+                MessageBox.Show("Rendering Failed!\n\n" + GetFFmpegPath(),
+                APP_NAME,
+                MessageBoxButtons.OK,
+                MessageBoxIcon.Error);
+                return;
+            }
+
             progressBar1.Value = 100;
             lblStatus.Text = "Status : Completed";
 

@@ -137,6 +137,43 @@ namespace SigmaTicker.Tests
         }
 
         [Fact]
+        public void RenderWithoutScrollStopsAfterFiveSecondsAndReportsAnEncoderThatCannotStart()
+        {
+            string video = TempFile("blank.mp4");
+            var messages = new List<string>();
+            string status = "";
+            bool ready = false;
+            Exception? failure = null;
+            // On a thread of its own, so that a render that never ends fails here instead of hanging.
+            var render = new Thread(() =>
+            {
+                try
+                {
+                    using var main = new frmMain();
+                    main.Show();
+                    Text(main).Text = "Blank animation";
+                    Combo(main, "cmbAnimation").SelectedIndex = 1;
+                    messages = Answering(() => Click(main, "mnuRenderVideo"), fileName: video);
+                    status = Get<Label>(main, "lblStatus").Text;
+                    ready = Get<Button>(main, "btnRenderVideo").Enabled && main.Cursor == Cursors.Default;
+                }
+                catch (Exception e)
+                {
+                    failure = e;
+                }
+            }) { IsBackground = true };
+            render.Start();
+
+            Assert.True(render.Join(TimeSpan.FromMinutes(1)), "the render did not end");
+            Assert.Null(failure);
+            Assert.Equal(150, System.IO.Directory.GetFiles(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "SigmaTicker"), "Frame*.png").Length);
+            Assert.StartsWith("Rendering Failed!", Assert.Single(messages));
+            Assert.Equal("Status : Failed", status);
+            Assert.True(ready);
+            Assert.False(System.IO.File.Exists(video));
+        }
+
+        [Fact]
         public void SaveAsksForANameOnlyTheFirstTime()
         {
             string file = TempFile("first.gpts");
