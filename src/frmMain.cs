@@ -192,9 +192,18 @@ namespace SigmaTicker
                 System.IO.File.ReadAllText(fileName);
 
             // This returns null only when the file holds the JSON literal null. Malformed JSON
-            // throws JsonException, which this method does not handle.
-            TickerProject project =
-                System.Text.Json.JsonSerializer.Deserialize<TickerProject>(json);
+            // throws JsonException, which is reported as the same invalid file.
+            TickerProject project;
+
+            try
+            {
+                project =
+                    System.Text.Json.JsonSerializer.Deserialize<TickerProject>(json);
+            }
+            catch (JsonException)
+            {
+                project = null;
+            }
 
             if (project == null)
             {
@@ -1174,6 +1183,16 @@ namespace SigmaTicker
         {
             var item = (ToolStripMenuItem)sender;
             string file = item.Tag.ToString();
+
+            // A file deleted or moved since it was listed is dropped from the list.
+            if (!System.IO.File.Exists(file))
+            {
+                recentProjects.Remove(file);
+                UpdateRecentProjectsMenu();
+                MessageBox.Show("Project file not found.\n\n" + file, APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
             LoadProject(file);
         }
         /// <summary>

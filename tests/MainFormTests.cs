@@ -215,7 +215,7 @@ namespace SigmaTicker.Tests
         }
 
         [Fact]
-        public void OpenRestoresEveryControlAndRejectsANullFile()
+        public void OpenRestoresEveryControlAndRejectsANullOrEmptyFile()
         {
             string file = TempFile("full.gpts");
             using (var main = new frmMain())
@@ -250,6 +250,10 @@ namespace SigmaTicker.Tests
             var messages = Answering(() => Click(opened, "mnuFileOpen"), fileName: nullFile);
             Assert.Equal(new[] { "Invalid project file." }, messages);
             Assert.Equal(file, Get<string>(opened, "currentProjectFile"));
+
+            string emptyFile = TempFile("empty.gpts");
+            System.IO.File.WriteAllText(emptyFile, "");
+            Assert.Equal(new[] { "Invalid project file." }, Answering(() => Click(opened, "mnuFileOpen"), fileName: emptyFile));
         }
 
         [Fact]
