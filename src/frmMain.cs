@@ -1189,7 +1189,11 @@ namespace SigmaTicker
             {
                 recentProjects.Remove(file);
                 UpdateRecentProjectsMenu();
-                MessageBox.Show("Project file not found.\n\n" + file, APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(
+                    "Project file not found.\n\n" + file,
+                    APP_NAME,
+                    MessageBoxButtons.OK,
+                    MessageBoxIcon.Error);
                 return;
             }
 
