@@ -264,7 +264,7 @@ namespace SigmaTicker
             // tmrTicker
             // 
             tmrTicker.Interval = 20;
-            tmrTicker.Tick += timer1_Tick;
+            tmrTicker.Tick += tmrTicker_Tick;
             // 
             // nudSpeed
             // 
@@ -275,7 +275,7 @@ namespace SigmaTicker
             nudSpeed.Size = new Size(150, 27);
             nudSpeed.TabIndex = 6;
             nudSpeed.Value = new decimal(new int[] { 2, 0, 0, 0 });
-            nudSpeed.ValueChanged += numericUpDown1_ValueChanged;
+            nudSpeed.ValueChanged += nudSpeed_ValueChanged;
             // 
             // lblSpeed
             // 
@@ -558,7 +558,7 @@ namespace SigmaTicker
             mnuRecentProjects.Name = "mnuRecentProjects";
             mnuRecentProjects.Size = new Size(231, 26);
             mnuRecentProjects.Text = "Recent Projects";
-            mnuRecentProjects.Click += recentProjectToolStripMenuItem_Click;
+            mnuRecentProjects.Click += mnuRecentProjects_Click;
             // 
             // toolStripMenuItem3
             // 
@@ -711,7 +711,7 @@ namespace SigmaTicker
             mnuHelpAbout.Name = "mnuHelpAbout";
             mnuHelpAbout.Size = new Size(254, 26);
             mnuHelpAbout.Text = "&About Sigma Ticker...";
-            mnuHelpAbout.Click += aboutSigmaTickerToolStripMenuItem_Click;
+            mnuHelpAbout.Click += mnuHelpAbout_Click;
             // 
             // frmMain
             // 

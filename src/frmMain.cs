@@ -245,7 +245,7 @@ namespace SigmaTicker
                     MessageBoxIcon.Information);
             }
         }
-        private void recentProjectToolStripMenuItem_Click(object sender, EventArgs e)
+        private void mnuRecentProjects_Click(object sender, EventArgs e)
         {
 
         }
@@ -379,7 +379,7 @@ namespace SigmaTicker
             }
             else
             {
-                // The label is sized to its text so that Left and Right in timer1_Tick track the
+                // The label is sized to its text so that Left and Right in tmrTicker_Tick track the
                 // text edges. It is centred vertically in the panel.
                 lblPreview.Width = size2.Width;
                 lblPreview.Height = size2.Height;
@@ -440,7 +440,7 @@ namespace SigmaTicker
         /// Moves the label by nudSpeed pixels per tick. With the 20 ms interval, that is up to 50
         /// ticks a second. The other animations leave the label in place.
         /// </summary>
-        private void timer1_Tick(object sender, EventArgs e)
+        private void tmrTicker_Tick(object sender, EventArgs e)
         {
             switch (cmbAnimation.Text)
             {
@@ -474,7 +474,7 @@ namespace SigmaTicker
             }
         }
 
-        private void numericUpDown1_ValueChanged(object sender, EventArgs e)
+        private void nudSpeed_ValueChanged(object sender, EventArgs e)
         {
 
         }
@@ -1404,7 +1404,7 @@ namespace SigmaTicker
                 MessageBoxIcon.Information);
         }
 
-        private void aboutSigmaTickerToolStripMenuItem_Click(object sender, EventArgs e)
+        private void mnuHelpAbout_Click(object sender, EventArgs e)
         {
             using (frmAbout dlg = new frmAbout())
             {

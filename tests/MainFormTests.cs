@@ -27,7 +27,7 @@ namespace SigmaTicker.Tests
             Assert.Equal(Color.DarkRed, Get<Panel>(main, "pnlTicker").BackColor);
             Assert.True(Get<System.Windows.Forms.Timer>(main, "tmrTicker").Enabled);
             int left = preview.Left;
-            Call(main, "timer1_Tick", null, EventArgs.Empty);
+            Call(main, "tmrTicker_Tick", null, EventArgs.Empty);
             Assert.Equal(left - (int)Number(main, "nudSpeed").Value, preview.Left);
         }
 
