@@ -343,7 +343,7 @@ namespace SigmaTicker
             pnlTicker.BackColor =
                 GetSelectedBackgroundColor();
 
-            Size size2 =
+            Size textSize =
                 TextRenderer.MeasureText(
                     lblPreview.Text,
                     lblPreview.Font);
@@ -353,7 +353,7 @@ namespace SigmaTicker
                     // allows. The label gets what remains, at least 1 px. Example: a 500 px text
                     // gives a 790 px panel and a 500 px label.
                     int tickerWidth =
-                        pnlTitle.Width + size2.Width + 40;
+                        pnlTitle.Width + textSize.Width + 40;
 
                     int maxWidth =
                         pnlTicker.Parent.ClientSize.Width -
@@ -362,13 +362,13 @@ namespace SigmaTicker
                     pnlTicker.Width =
                         Math.Min(tickerWidth, maxWidth);
 
-                    int panelWidth =
+                    int labelWidth =
                         pnlTicker.Width - pnlTitle.Width - 40;
 
-                    if (panelWidth < 1)
-                        panelWidth = 1;
+                    if (labelWidth < 1)
+                        labelWidth = 1;
 
-                    lblPreview.Width = panelWidth;
+                    lblPreview.Width = labelWidth;
                     lblPreview.Height = pnlTicker.Height;
 
                     lblPreview.TextAlign =
@@ -381,8 +381,8 @@ namespace SigmaTicker
             {
                 // The label is sized to its text so that Left and Right in tmrTicker_Tick track the
                 // text edges. It is centred vertically in the panel.
-                lblPreview.Width = size2.Width;
-                lblPreview.Height = size2.Height;
+                lblPreview.Width = textSize.Width;
+                lblPreview.Height = textSize.Height;
 
                 lblPreview.TextAlign =
                     ContentAlignment.MiddleLeft;
@@ -843,7 +843,7 @@ namespace SigmaTicker
                     break;
             }
             int frameNo = 1;
-            string projectPath =
+            string framesFolder =
                 System.IO.Path.Combine(System.IO.Path.GetTempPath(), "SigmaTicker");
 
             using (Font measureFont =
@@ -879,16 +879,16 @@ namespace SigmaTicker
             {
                 renderTextX = 240;
             }
-            if (!System.IO.Directory.Exists(projectPath))
+            if (!System.IO.Directory.Exists(framesFolder))
             {
-                System.IO.Directory.CreateDirectory(projectPath);
+                System.IO.Directory.CreateDirectory(framesFolder);
             }
             // Old frames are deleted first. The encoder reads the Frame%04d.png sequence until a
             // number is missing, so frames left over from a longer earlier render would otherwise
             // be added to the end of this video.
             foreach (string file in
             System.IO.Directory.GetFiles(
-                projectPath,
+                framesFolder,
                 "Frame*.png"))
             {
                 System.IO.File.Delete(file);
@@ -930,7 +930,7 @@ namespace SigmaTicker
 
                 string filePath =
                     System.IO.Path.Combine(
-                        projectPath,
+                        framesFolder,
                         $"Frame{frameNo:0000}.png");
 
                 img.Save(
@@ -963,7 +963,7 @@ namespace SigmaTicker
             // players. The 30 fps here is what makes 150 static frames last 5 seconds.
             foreach (string argument in new[]
             {
-                "-y", "-framerate", "30", "-i", System.IO.Path.Combine(projectPath, "Frame%04d.png"),
+                "-y", "-framerate", "30", "-i", System.IO.Path.Combine(framesFolder, "Frame%04d.png"),
                 "-c:v", "libx264", "-pix_fmt", "yuv420p",
                 outputPath
             })
