@@ -32,10 +32,10 @@ namespace SigmaTicker
         }
         private void LoadApplicationInfo()
         {
-            lblProductName.Text = "Sigma Ticker";
-            lblTagline.Text = "Professional Broadcast Ticker Software";
+            lblProductName.Text = AppInfo.ProductName;
+            lblTagline.Text = AppInfo.Tagline;
             lblVersion.Text = "Version : " + AppInfo.FullVersion;
-            lblDeveloper.Text = "Developed by Dr. Quavatix Elvavio";
+            lblDeveloper.Text = "Developed by " + AppInfo.Developer;
             lblProductOf.Text = AppInfo.ProductOf;
             lblCopyright.Text = AppInfo.Copyright;
             rtbVersionHistory.Text = AppInfo.VersionHistory;

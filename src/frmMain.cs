@@ -96,9 +96,9 @@ namespace SigmaTicker
             new System.Collections.Generic.List<string>();
 
         /// <summary>
-        /// 240 is TITLE_WIDTH + TEXT_GAP, the text position in a static rendered frame.
+        /// The text position in a static rendered frame.
         /// </summary>
-        private int renderTextX = 240;
+        private int renderTextX = TITLE_WIDTH + TEXT_GAP;
         /// <summary>
         /// This is per-user roaming application data, so each Windows user has a separate recent
         /// list.
@@ -225,7 +225,7 @@ namespace SigmaTicker
             // ApplyProject suppressed modification tracking, so the flag is cleared here to drop
             // any edit made before loading.
             IsProjectModified = false;
-            Text = "Sigma Ticker - " + System.IO.Path.GetFileName(fileName);
+            Text = APP_NAME + " - " + System.IO.Path.GetFileName(fileName);
         }
         private void SaveProjectAs()
         {
@@ -823,11 +823,11 @@ namespace SigmaTicker
             switch (animationType)
             {
                 case "Scroll":
-                    renderTextX = 1940;
+                    renderTextX = VIDEO_WIDTH + TEXT_GAP;
                     break;
 
                 case "Static":
-                    renderTextX = 240;
+                    renderTextX = TITLE_WIDTH + TEXT_GAP;
                     break;
 
                 case "Slide":
@@ -835,7 +835,7 @@ namespace SigmaTicker
                     break;
 
                 case "Fade":
-                    renderTextX = 240;
+                    renderTextX = TITLE_WIDTH + TEXT_GAP;
                     break;
 
                 default:
@@ -867,7 +867,7 @@ namespace SigmaTicker
             {
                 if (cmbDirection.Text == "Right to Left")
                 {
-                    renderTextX = 1940;
+                    renderTextX = VIDEO_WIDTH + TEXT_GAP;
                 }
                 else
                 {
@@ -877,7 +877,7 @@ namespace SigmaTicker
             }
             else
             {
-                renderTextX = 240;
+                renderTextX = TITLE_WIDTH + TEXT_GAP;
             }
             if (!System.IO.Directory.Exists(framesFolder))
             {
@@ -920,7 +920,7 @@ namespace SigmaTicker
                     renderTextX > -(renderTextWidth + TEXT_GAP))
                     ||
                     (cmbDirection.Text != "Right to Left" &&
-                        renderTextX < 1940)
+                        renderTextX < VIDEO_WIDTH + TEXT_GAP)
                 )
                 )
                 )
@@ -1100,14 +1100,14 @@ namespace SigmaTicker
 
             if (!string.IsNullOrEmpty(currentProjectFile))
             {
-                Text ="Sigma Ticker - " +
+                Text = APP_NAME + " - " +
                     System.IO.Path.GetFileName(currentProjectFile) +
                     " *";
             }
 
             else
             {
-                Text ="Sigma Ticker - Untitled *";
+                Text = APP_NAME + " - Untitled *";
             }
         }
 
@@ -1153,7 +1153,7 @@ namespace SigmaTicker
 
             recentProjects.Insert(0, fileName);
 
-            while (recentProjects.Count > 10)
+            while (recentProjects.Count > RecentProjectsManager.MaxItems)
                 recentProjects.RemoveAt(recentProjects.Count - 1);
 
             UpdateRecentProjectsMenu();
@@ -1254,7 +1254,7 @@ namespace SigmaTicker
                         files
                         .Where(System.IO.File.Exists)
                         .Distinct(StringComparer.OrdinalIgnoreCase)
-                        .Take(10))
+                        .Take(RecentProjectsManager.MaxItems))
                     {
                         recentProjects.Add(file);
                     }
