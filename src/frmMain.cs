@@ -587,10 +587,7 @@ namespace SigmaTicker
         {
             UpdateSettings();
 
-            int width = VIDEO_WIDTH;
-            int height = VIDEO_HEIGHT;
-
-            Bitmap bmp = new Bitmap(width, height);
+            Bitmap bmp = new Bitmap(VIDEO_WIDTH, VIDEO_HEIGHT);
 
             using (Graphics g = Graphics.FromImage(bmp))
             {
@@ -605,7 +602,7 @@ namespace SigmaTicker
                         0,
                         0,
                         TITLE_WIDTH,
-                        height);
+                        VIDEO_HEIGHT);
                 }
 
                 // Title Text
@@ -632,7 +629,7 @@ namespace SigmaTicker
                             0,
                             0,
                             TITLE_WIDTH,
-                            height),
+                            VIDEO_HEIGHT),
                         sf);
                 }
 
@@ -641,8 +638,8 @@ namespace SigmaTicker
                     new Rectangle(
                         TITLE_WIDTH,
                         0,
-                        width - TITLE_WIDTH,
-                        height);
+                        VIDEO_WIDTH - TITLE_WIDTH,
+                        VIDEO_HEIGHT);
 
                 // Text that scrolls left of x = 220 is clipped, so it passes behind the title box
                 // instead of over it.
@@ -655,7 +652,7 @@ namespace SigmaTicker
                 // Graphics.MeasureString rather than TextRenderer as in the preview, so the shrunk
                 // size can differ from the preview's.
                 int availableWidth =
-                    width - TITLE_WIDTH - 40;
+                    VIDEO_WIDTH - TITLE_WIDTH - 40;
                 if (cmbAnimation.Text == "Static")
                 {
 
@@ -697,7 +694,7 @@ namespace SigmaTicker
                     // Centres the text vertically. Example: text 50 px tall in the 80 px frame
                     // gives y = 15.
                     int y =
-                        (int)((height - size.Height) / 2);
+                        (int)((VIDEO_HEIGHT - size.Height) / 2);
 
                     int x;
 
@@ -817,10 +814,8 @@ namespace SigmaTicker
             // The frame loop below runs on the UI thread. Pumping messages once here lets the
             // status text, progress value and wait cursor paint before the form stops responding.
             Application.DoEvents();
-            string animationType =
-                cmbAnimation.Text;
 
-            switch (animationType)
+            switch (cmbAnimation.Text)
             {
                 case "Scroll":
                     renderTextX = VIDEO_WIDTH + TEXT_GAP;
