@@ -120,7 +120,7 @@ namespace SigmaTicker
             rtbVersionHistory.ScrollBars = RichTextBoxScrollBars.ForcedVertical;
             rtbVersionHistory.Size = new System.Drawing.Size(433, 164);
             rtbVersionHistory.TabIndex = 6;
-            rtbVersionHistory.Text = "Version 1.1" + "\n" + "• Persistent Settings" + "\n" + "• Recent Projects" + "\n" + "• Settings Improvements" + "\n" + "• Professional Help Menu" + "\n" + "" + "\n" + "Version 1.0" + "\n" + "• Initial Stable Release";
+            rtbVersionHistory.Text = "Version 1.1\n• Persistent Settings\n• Recent Projects\n• Settings Improvements\n• Professional Help Menu\n\nVersion 1.0\n• Initial Stable Release";
 
             btnOK.DialogResult = DialogResult.OK;
             btnOK.Location = new System.Drawing.Point(374, 351);
